@@ -153,6 +153,7 @@ namespace ATV212InformationTopologyPanel
             // 
             // dataGridViewStructure
             // 
+            this.dataGridViewStructure.AllowUserToAddRows = false;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.ControlText;

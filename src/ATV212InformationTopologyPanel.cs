@@ -200,9 +200,10 @@ namespace ATV212InformationTopologyPanel
         {
             if (linkState)
             {
-                // The source and target identifiers are the same, so the supported reference list
-                // is delivered back to this panel under that identifier.
-                // NotificationLinkedDataHasChanged matches on exactly this string.
+                // The source and target identifiers are the same, so the supported reference and
+                // firmware version lists are delivered back to this panel under those identifiers,
+                // ahead of the cells. NotificationLinkedDataHasChanged matches on exactly these
+                // strings.
                 this.Linker.RegisterLink(
                                          "ATV212#SystemDeviceModule#SystemDeviceModule.CD.ParameterModel|" +
                                          "MDL#Topology|" +
@@ -215,6 +216,20 @@ namespace ATV212InformationTopologyPanel
                                          "CFG#Drive_Current|" +
                                          "PRM#Drive_Identification|" +
                                          "ATB#Drive_Reference|" +
+                                         "PPT#SupportedValues");
+
+                this.Linker.RegisterLink(
+                                         "ATV212#SystemDeviceModule#SystemDeviceModule.CD.ParameterModel|" +
+                                         "MDL#Topology|" +
+                                         "CFG#Drive_Current|" +
+                                         "PRM#Drive_Identification|" +
+                                         "ATB#Drive_Firmware Version|" +
+                                         "PPT#SupportedValues",
+                                         "ATV212#SystemDeviceModule#SystemDeviceModule.CD.ParameterModel|" +
+                                         "MDL#Topology|" +
+                                         "CFG#Drive_Current|" +
+                                         "PRM#Drive_Identification|" +
+                                         "ATB#Drive_Firmware Version|" +
                                          "PPT#SupportedValues");
 
                 this.Linker.RegisterLink(
@@ -355,20 +370,18 @@ namespace ATV212InformationTopologyPanel
                                          "PRM#Drive_Identification|" +
                                          "ATB#Drive_Option Card Serial");
 
-                // The version cell of the option row is bound to the same serial attribute as the
-                // serial cell.
                 this.Linker.RegisterLink(
                                          this.dataGridViewStructure.Rows[3].Cells[3],
                                          "ATV212#SystemDeviceModule#SystemDeviceModule.CD.ParameterModel|" +
                                          "MDL#Topology|" +
                                          "CFG#Drive_Current|" +
                                          "PRM#Drive_Identification|" +
-                                         "ATB#Drive_Option Card Serial");
+                                         "ATB#Drive_Option Card Version");
             }
             else
             {
                 // Every link registered above is released here, including the supported-values
-                // link by its identifier, so the panel stops receiving notifications after unload.
+                // links by their identifiers, so the panel stops receiving notifications after unload.
                 this.Linker.UnRegisterLink(dataGridViewStructure.Rows[0].Cells[1]);
                 this.Linker.UnRegisterLink(dataGridViewStructure.Rows[0].Cells[2]);
                 this.Linker.UnRegisterLink(dataGridViewStructure.Rows[0].Cells[3]);
@@ -395,6 +408,12 @@ namespace ATV212InformationTopologyPanel
                                          "PRM#Drive_Identification|" +
                                          "ATB#Drive_Reference|" +
                                          "PPT#SupportedValues");
+                this.Linker.UnRegisterLink("ATV212#SystemDeviceModule#SystemDeviceModule.CD.ParameterModel|" +
+                                         "MDL#Topology|" +
+                                         "CFG#Drive_Current|" +
+                                         "PRM#Drive_Identification|" +
+                                         "ATB#Drive_Firmware Version|" +
+                                         "PPT#SupportedValues");
             }
         }
 
@@ -417,8 +436,6 @@ namespace ATV212InformationTopologyPanel
             {
                 this.deviceReferencesList = new ArrayList((IList)newValue);
             }
-            // No link for this identifier is registered in this panel, so the versions list is
-            // filled only if the linker delivers it by some other route.
             if (objectId == "ATV212#SystemDeviceModule#SystemDeviceModule.CD.ParameterModel|" +
                                          "MDL#Topology|" +
                                          "CFG#Drive_Current|" +

@@ -83,7 +83,7 @@ namespace ATV212InformationTopologyPanel
             dataGridViewStructure.Rows[3].Cells[0].Value = Resources.OptionBoardHeader;
             // These handlers resize the grid to fit its content, so it never shows scrollbars and
             // the panel grows with it.
-            dataGridViewStructure.ColumnWidthChanged += OnColumnWithChanged;
+            dataGridViewStructure.ColumnWidthChanged += OnColumnWidthChanged;
             dataGridViewStructure.ColumnHeadersHeightChanged += dataGridViewStructure_ColumnHeadersHeightChanged;
             dataGridViewStructure.RowHeightChanged += OnRowHeightChanged;
         }
@@ -108,7 +108,7 @@ namespace ATV212InformationTopologyPanel
             dataGridViewStructure.Height = dataGridViewStructure.ColumnHeadersHeight + width;
         }
 
-        private void OnColumnWithChanged(object sender, DataGridViewColumnEventArgs e)
+        private void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             int width = 0;
             for (int i = 0; i < dataGridViewStructure.Columns.Count; i++)

@@ -97,15 +97,15 @@ namespace ATV212InformationTopologyPanel
 
         private void OnRowHeightChanged(object sender, DataGridViewRowEventArgs e)
         {
-            int width = 0;
+            int height = 0;
             for (int i = 0; i < dataGridViewStructure.Rows.Count; i++)
             {
-                width += dataGridViewStructure.Rows[i].Height;
+                height += dataGridViewStructure.Rows[i].Height;
             }
 
             // The grid height is the header height plus the sum of all row heights. For example, a
             // header of 25 and four rows of 22 give a height of 113.
-            dataGridViewStructure.Height = dataGridViewStructure.ColumnHeadersHeight + width;
+            dataGridViewStructure.Height = dataGridViewStructure.ColumnHeadersHeight + height;
         }
 
         private void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
